@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace VectorMath
+{
+    public partial class App : Application
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using System.Windows;
+
+namespace VectorMath
+{
+    public partial class Information : Window
+    {
+        public Information()
+        {
+            InitializeComponent();
+        }
+    }
+}
