@@ -348,9 +348,9 @@ namespace VectorMath
                 }
                 else if (cellIndex > 5 & (i == 6 || (i == 7 || i == 8)))
                 {
-                    // Editing the spherical row: rows 0–5 are already blank by the time i reaches
-                    // 6, so the method ends here.
-                    return;             //last one
+                    // Editing the spherical row keeps that row, like the two rows above; the
+                    // results are still blanked.
+                    continue;
                 }
                 TextBox ResetTxt = (TextBox)FindName("Vec" + VecNum + ind);
                 ResetTxt.Text = "";
