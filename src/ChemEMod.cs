@@ -18,6 +18,7 @@ namespace VectorMath
             {
                 return "";
             }
+            // Read back and written again, so that a large value shows as 12350, not 1.235E+04.
             return Convert.ToDouble(value.ToString("G" + sigFigs)).ToString();
         }
 
