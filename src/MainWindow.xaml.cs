@@ -612,15 +612,15 @@ namespace VectorMath
             if (index == 0 || index == 1 || index == 2) //cartesian input
             {
                 // R is the length in the xy plane. For example, (3,4) gives R = 5 and T =
-                // atan(4/3) = 0.9273 rad ≈ 53.13°.
+                // atan2(4, 3) = 0.9273 rad ≈ 53.13°, and (-3,-4) gives T = -2.2143 rad ≈ -126.87°.
                 Vec[3] = Math.Sqrt(Vec[0] * Vec[0] + Vec[1] * Vec[1]);    //polar calcs
                 if (Vec[0] == 0)
                 {
-                    Vec[4] = Math.PI / 2.0;     //x=0 -> tan(pi/2)=undef -> crash
+                    Vec[4] = (Vec[1] < 0) ? -Math.PI / 2.0 : Math.PI / 2.0;     //x=0 -> tan(pi/2)=undef -> crash
                 }
                 else
                 {
-                    Vec[4] = Math.Atan(Vec[1] / Vec[0]);
+                    Vec[4] = Math.Atan2(Vec[1], Vec[0]);
                 }
                 if (dim3)
                 {
@@ -636,10 +636,10 @@ namespace VectorMath
                     }
                     else
                     {
-                        // P' is measured from the z axis, and z = 0 puts the vector in the xy
-                        // plane (π/2). For example, (3,4,12) gives R = 5, R' = 13, P' = atan(5/12)
-                        // = 0.3948 rad ≈ 22.62°.
-                        Vec[8] = Math.Atan(Vec[3] / Vec[2]);
+                        // P' is measured from the z axis, 0 to π, and z = 0 puts the vector in the
+                        // xy plane (π/2). For example, (3,4,12) gives R = 5, R' = 13, P' =
+                        // atan2(5, 12) = 0.3948 rad ≈ 22.62°, and (3,4,-12) gives P' ≈ 157.38°.
+                        Vec[8] = Math.Atan2(Vec[3], Vec[2]);
                     }
                 }
             }
@@ -660,7 +660,7 @@ namespace VectorMath
                     }
                     else
                     {
-                        Vec[8] = Math.Atan(Vec[3] / Vec[5]);
+                        Vec[8] = Math.Atan2(Vec[3], Vec[5]);
                     }
                 }
             }
@@ -690,14 +690,14 @@ namespace VectorMath
                 VecAdd[i] = VecA[i] + VecB[i];     //standard form is cartesian
             }
             VecAdd[3] = Math.Sqrt(VecAdd[0] * VecAdd[0] + VecAdd[1] * VecAdd[1]);    //polar form
-            VecAdd[4] = Math.Atan(VecAdd[1] / VecAdd[0]);
+            VecAdd[4] = Math.Atan2(VecAdd[1], VecAdd[0]);
 
             if (dim3)
             {
                 VecAdd[5] = VecAdd[2];
                 VecAdd[6] = Math.Sqrt(VecAdd[3] * VecAdd[3] + VecAdd[2] * VecAdd[2]);  //for totals
                 VecAdd[7] = VecAdd[4];
-                VecAdd[8] = Math.Atan(VecAdd[3] / VecAdd[2]); //see 2 angles convention in documentation
+                VecAdd[8] = Math.Atan2(VecAdd[3], VecAdd[2]); //see 2 angles convention in documentation
             }
 
             //dot product/angle
@@ -716,11 +716,11 @@ namespace VectorMath
                 VecCross[1] = VecA[2] * VecB[0] - VecA[0] * VecB[2];
                 VecCross[2] = VecA[0] * VecB[1] - VecA[1] * VecB[0];
                 VecCross[3] = Math.Sqrt(VecCross[0] * VecCross[0] + VecCross[1] * VecCross[1]);   //polar format
-                VecCross[4] = Math.Atan(VecCross[1] / VecCross[0]);
+                VecCross[4] = Math.Atan2(VecCross[1], VecCross[0]);
                 VecCross[5] = VecCross[2];                                      //for a "magnitude"
                 VecCross[6] = Math.Sqrt(VecCross[3] * VecCross[3] + VecCross[2] * VecCross[2]);
                 VecCross[7] = VecCross[4];
-                VecCross[8] = Math.Atan(VecCross[3] / VecCross[2]);
+                VecCross[8] = Math.Atan2(VecCross[3], VecCross[2]);
             }
         }
 
