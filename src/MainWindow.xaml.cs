@@ -27,7 +27,8 @@ namespace VectorMath
         private bool dim3;                                 // default is 2-dim (rb2Dim.IsChecked = true)
         /// <summary>
         /// VectorA and VectorB turn true once CalculateVectors has run for that vector. VectorAdd
-        /// turns true once CalcAngles has run. ClearData uses them to decide which cells to blank.
+        /// turns true once CalcAngles has run. ClearData uses VectorAdd to decide whether to blank
+        /// the results.
         /// </summary>
         private bool VectorA = false;
         private bool VectorB = false;
@@ -785,20 +786,16 @@ namespace VectorMath
             for (int i = 0; i <= 8; i++)
             {    //i is the index (a var name) for the cell contents
                 string ind = i.ToString();
-                if (VectorA)
-                {
-                    TextBox ResetTxt = (TextBox)FindName("VecA" + ind);
-                    ResetTxt.Text = "";
-                    ResetTxt.FontWeight = FontWeights.Normal; //input data
-                    VecA[i] = double.NaN;
-                }
-                if (VectorB)
-                {
-                    TextBox ResetTxt = (TextBox)FindName("VecB" + ind);
-                    ResetTxt.Text = "";
-                    ResetTxt.FontWeight = FontWeights.Normal; //input data
-                    VecB[i] = double.NaN;
-                }
+                // Both inputs are always blanked, entered or not, since cells left without Enter
+                // also hold values in the arrays.
+                TextBox ResetTxt = (TextBox)FindName("VecA" + ind);
+                ResetTxt.Text = "";
+                ResetTxt.FontWeight = FontWeights.Normal; //input data
+                VecA[i] = double.NaN;
+                ResetTxt = (TextBox)FindName("VecB" + ind);
+                ResetTxt.Text = "";
+                ResetTxt.FontWeight = FontWeights.Normal; //input data
+                VecB[i] = double.NaN;
                 if (!VectorAdd)
                 {
                     continue;                    // still clearing change-state only
@@ -820,7 +817,7 @@ namespace VectorMath
                 NoText.Text = "";
                 VecAngled = double.NaN;
             }
-            // Flags are reset last because the loop above tests them on every pass.
+            // Flags are reset last because the loop above tests VectorAdd on every pass.
             VectorA = false;
             VectorB = false;
             VectorAdd = false;
