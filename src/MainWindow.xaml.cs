@@ -587,6 +587,7 @@ namespace VectorMath
                 MessageBox.Show("Non-number entered, only numbers allowed", "Number Input ERROR", MessageBoxButton.OK);
                 TextBox NoText = (TextBox) FindName(cellName);
                 NoText.Text = "";
+                ((VecNum == "A") ? VecA : VecB)[CellNum] = double.NaN;   // the blank cell holds no value
             }
         }
         //--------------------------COMPUTATIONS-------------------------------
