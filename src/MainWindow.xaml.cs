@@ -707,8 +707,9 @@ namespace VectorMath
             mgB = Math.Sqrt(VecB[0] * VecB[0] + VecB[1] * VecB[1] + ((dim3) ? VecB[2] * VecB[2] : 0));
             dotProd = VecA[0] * VecB[0] + VecA[1] * VecB[1] + ((dim3) ? VecA[2] * VecB[2] : 0);
             // Angle = acos(A·B / (|A||B|)), in 0..π radians. For example, A = (1,0) and B = (0,1)
-            // give a dot product of 0 and an angle of π/2. A zero-length vector makes it NaN.
-            VecAngled = Math.Acos((dotProd / mgA) / mgB);   //default angle is in Radians
+            // give a dot product of 0 and an angle of π/2. A zero-length vector makes it NaN. The
+            // cosine is held to -1..1, since rounding takes A = B = (2,3) to 1.0000000000000002.
+            VecAngled = Math.Acos(Math.Max(-1.0, Math.Min(1.0, (dotProd / mgA) / mgB)));   //default angle is in Radians
 
             //cross products for 3-dim case only
             if (dim3)
