@@ -470,18 +470,18 @@ namespace VectorMath
 
                         // Row of the edited cell, 1 to 3. That row is drawn Heavy as input, and
                         // its text is left as typed.
-                        int cellIndex;
+                        int rowIndex;
                         if (CellNum < 3)
                         {
-                            cellIndex = 1;
+                            rowIndex = 1;
                         }
                         else if (CellNum > 5)
                         {
-                            cellIndex = 3;
+                            rowIndex = 3;
                         }
                         else
                         {
-                            cellIndex = 2;
+                            rowIndex = 2;
                         }
 
                         ChemEMod cem = new ChemEMod();
@@ -492,7 +492,7 @@ namespace VectorMath
                             {                // for new entry; show appropriate fonts
                                 string ind = i.ToString();
                                 TextBox FormatCellData = (TextBox)FindName("Vec" + VecNum + ind);
-                                if ((i < 3 && cellIndex == 1) || (i > 2 && i < 6 && cellIndex == 2) || (i > 5 && cellIndex == 3))
+                                if ((i < 3 && rowIndex == 1) || (i > 2 && i < 6 && rowIndex == 2) || (i > 5 && rowIndex == 3))
                                 {
                                     FormatCellData.FontWeight = FontWeights.Heavy; 	// input data
                                 }
@@ -732,7 +732,7 @@ namespace VectorMath
         {
             ChemEMod cem = new ChemEMod();
             // All results are shown to 3 significant figures.
-            int zeroIndex = 3;           // fixed for now
+            int numSigFigs = 3;           // fixed for now
 
             for (int i = 0; i <= 8; i++)
             {    //i is the index (a var name) for the cell contents
@@ -748,17 +748,17 @@ namespace VectorMath
                 TextBox ResetTxt = (TextBox)FindName("VecAdd" + ind);
                 if (i == 4 || i == 7 || i == 8)          //handle angles
                 {
-                    ResetTxt.Text = cem.ShowVal((VecAdd[i] * AngleFac),zeroIndex);
+                    ResetTxt.Text = cem.ShowVal((VecAdd[i] * AngleFac),numSigFigs);
                 }
                 else
                 {
-                    ResetTxt.Text = cem.ShowVal((VecAdd[i]), zeroIndex);
+                    ResetTxt.Text = cem.ShowVal((VecAdd[i]), numSigFigs);
                 }
             }
             TextBox NoText = (TextBox)FindName("VecDot");
-            NoText.Text = cem.ShowVal(dotProd, zeroIndex);
+            NoText.Text = cem.ShowVal(dotProd, numSigFigs);
             NoText = (TextBox)FindName("VecAngle");
-            NoText.Text = cem.ShowVal((VecAngled * AngleFac), zeroIndex);
+            NoText.Text = cem.ShowVal((VecAngled * AngleFac), numSigFigs);
             if (!dim3)
             {
                 return;
@@ -769,11 +769,11 @@ namespace VectorMath
                 TextBox ResetTxt = (TextBox)FindName("VecCross" + ind);
                 if (i == 4 || i == 7 || i == 8)         //handle angles
                 {
-                    ResetTxt.Text = cem.ShowVal((VecCross[i] * AngleFac), zeroIndex);
+                    ResetTxt.Text = cem.ShowVal((VecCross[i] * AngleFac), numSigFigs);
                 }
                 else
                 {
-                    ResetTxt.Text = cem.ShowVal((VecCross[i]), zeroIndex);
+                    ResetTxt.Text = cem.ShowVal((VecCross[i]), numSigFigs);
                 }
             }
         }//--------------------------ShowAngles------------------------------
@@ -828,8 +828,8 @@ namespace VectorMath
         //-------- INSTRUCTION BUTTON -----------------
         private void Button_Instruct(object sender, RoutedEventArgs e)
         {
-            Window1 warr = new Window1();
-            warr.Show();
+            Window1 instructions = new Window1();
+            instructions.Show();
         }
 
         // -------- Info BUTTON ------------------ 
