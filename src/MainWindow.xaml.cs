@@ -244,23 +244,22 @@ namespace VectorMath
             string newVal = ((RadioButton)sender).Tag.ToString();        // which button is checked?
 
             // change display labels
-            Label VecLbl = VecAngType;
             ChemEMod cem = new ChemEMod();
             // VecAngType is null when the Degrees button's XAML IsChecked fires during
             // InitializeComponent, so the whole handler is skipped then.
-            if (VecLbl != null)
+            if (VecAngType != null)
             {
                 if (newVal == "1")        //test all radio buttons in this group of 3 for default ==true
                 {
-                    VecLbl.Content = "Degrees"; AngleFac = 1 / (Math.PI / 180.0);
+                    VecAngType.Content = "Degrees"; AngleFac = 1 / (Math.PI / 180.0);
                 }
                 else if (newVal == "2")
                 {
-                    VecLbl.Content = "Radians"; AngleFac = 1.0;
+                    VecAngType.Content = "Radians"; AngleFac = 1.0;
                 }
                 else
                 {
-                    VecLbl.Content = "Grads";   AngleFac = 1 / (Math.PI / 200.0);
+                    VecAngType.Content = "Grads";   AngleFac = 1 / (Math.PI / 200.0);
                 }
                 txtChng = false;                      // don't want to trigger Text_Handler
                 if (VectorA)
@@ -358,11 +357,9 @@ namespace VectorMath
                 ResetTxt.FontWeight = FontWeights.Normal;  //input data
                 VecDwgt[i] = double.NaN;
             }
-            TextBox ClearTxt = (TextBox)FindName("VecAngle");
-            ClearTxt.Text = "";
+            VecAngle.Text = "";
             VecAngled = double.NaN;
-            ClearTxt = (TextBox)FindName("VecDot");
-            ClearTxt.Text = "";
+            VecDot.Text = "";
             dotProd = double.NaN;
             VectorAdd = false;
         } //---------------------------TextBox_TextChanged--------------------
@@ -522,9 +519,8 @@ namespace VectorMath
                 catch        // not a valid entry; try again
                 {
                     MessageBox.Show("INVALID Input, only numbers allowed", "Number Input ERROR", MessageBoxButton.OK);
-                    TextBox NoText = (TextBox)FindName(cellName);
                     // Blanking the cell raises TextChanged, which returns at once on empty text.
-                    NoText.Text = "";
+                    TestData.Text = "";
                 }
             } // if cr
         } //---------------------------TextHandler--------------------
@@ -585,8 +581,7 @@ namespace VectorMath
             catch (Exception)  // not a valid entry; try again
             {
                 MessageBox.Show("Non-number entered, only numbers allowed", "Number Input ERROR", MessageBoxButton.OK);
-                TextBox NoText = (TextBox) FindName(cellName);
-                NoText.Text = "";
+                TestData.Text = "";
                 ((VecNum == "A") ? VecA : VecB)[CellNum] = double.NaN;   // the blank cell holds no value
             }
         }
@@ -755,10 +750,8 @@ namespace VectorMath
                     ResetTxt.Text = cem.ShowVal((VecAdd[i]), numSigFigs);
                 }
             }
-            TextBox NoText = (TextBox)FindName("VecDot");
-            NoText.Text = cem.ShowVal(dotProd, numSigFigs);
-            NoText = (TextBox)FindName("VecAngle");
-            NoText.Text = cem.ShowVal((VecAngled * AngleFac), numSigFigs);
+            VecDot.Text = cem.ShowVal(dotProd, numSigFigs);
+            VecAngle.Text = cem.ShowVal((VecAngled * AngleFac), numSigFigs);
             if (!dim3)
             {
                 return;
@@ -812,11 +805,9 @@ namespace VectorMath
             }
             if (VectorAdd)
             {
-                TextBox NoText = (TextBox)FindName("VecDot");
-                NoText.Text = "";
+                VecDot.Text = "";
                 dotProd = double.NaN;
-                NoText = (TextBox)FindName("VecAngle");
-                NoText.Text = "";
+                VecAngle.Text = "";
                 VecAngled = double.NaN;
             }
             // Flags are reset last because the loop above tests VectorAdd on every pass.
