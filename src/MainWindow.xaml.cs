@@ -611,9 +611,9 @@ namespace VectorMath
                 // R is the length in the xy plane. For example, (3,4) gives R = 5 and T =
                 // atan2(4, 3) = 0.9273 rad ≈ 53.13°, and (-3,-4) gives T = -2.2143 rad ≈ -126.87°.
                 Vec[3] = Math.Sqrt(Vec[0] * Vec[0] + Vec[1] * Vec[1]);    //polar calcs
-                if (Vec[0] == 0)
+                if (Vec[0] == 0 && Vec[1] == 0)
                 {
-                    Vec[4] = (Vec[1] < 0) ? -Math.PI / 2.0 : Math.PI / 2.0;     //x=0 -> tan(pi/2)=undef -> crash
+                    Vec[4] = Math.PI / 2.0;     //(0,0) has no direction; T is shown as 90°
                 }
                 else
                 {
